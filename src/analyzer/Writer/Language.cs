@@ -1,0 +1,7 @@
+namespace Jaldetor.PackagesProvider.Writer
+{
+    public enum Language
+    {
+        CSharp
+    }
+}

@@ -1,9 +1,8 @@
-using System;
 using System.Collections.Generic;
+using System.Threading;
 using Jaldetor.PackagesProvider.Analyzer.Core.Options;
 using Jaldetor.PackagesProvider.Writer;
 using Microsoft.CodeAnalysis;
-using Microsoft.CodeAnalysis.CSharp;
 using Microsoft.CodeAnalysis.Diagnostics;
 
 namespace Jaldetor.PackagesProvider.Analyzer.Core.Services
@@ -48,7 +47,7 @@ namespace Jaldetor.PackagesProvider.Analyzer.Core.Services
             return result;
         }
 
-        public IEnumerable<(string HintName, string Content)> Generate(System.Threading.CancellationToken cancellationToken) => new PackagesProviderAbstractionsWriter
+        public IEnumerable<(string HintName, string Content)> Generate(CancellationToken cancellationToken) => new PackagesProviderAbstractionsWriter
         {
             Language = Language.CSharp,
             Public = GeneratePublic,
